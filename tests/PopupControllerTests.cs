@@ -119,7 +119,9 @@ public class PopupControllerTests : SceneTest
         Open(Popups.WatchAdGetCoins).ButtonPress();
 
         Assert.Equal("", CalneNor.CalneNor.instance.currentGetFreeKey);
-        RunFrames(5);
+        RunFrames(1);
+        Assert.Equal(before + 10, Coins);
+        RunFrames(3);
         Assert.Equal(before + 50, Coins);
     }
 
