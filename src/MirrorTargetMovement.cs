@@ -20,6 +20,12 @@ public class MirrorTargetMovement : MonoBehaviour
         }
     }
 
+    void Start()
+    {
+        // A built player never calls OnValidate, so the target's first position is taken here.
+        OnValidate();
+    }
+
     void LateUpdate()
     {
         if (target)

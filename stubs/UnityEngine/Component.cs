@@ -42,7 +42,6 @@ namespace UnityEngine
             if (!awake)
             {
                 awake = true;
-                Send("OnValidate");
                 Send("Awake");
             }
 
