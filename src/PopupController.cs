@@ -320,6 +320,7 @@ public class PopupController : MonoBehaviour
                 {
                     machine.timer.targetTime = machine.timer.targetTime.AddMinutes(-15);
                 }
+                Close();
                 Destroy(gameObject);
                 break;
 
@@ -344,7 +345,7 @@ public class PopupController : MonoBehaviour
                 break;
 
             default:
-
+                Close();
                 Destroy(gameObject);
                 break;
         }

@@ -153,6 +153,20 @@ public class PopupControllerTests : SceneTest
 
         Assert.Equal(end.AddMinutes(-15), scene.world.machine.timer.targetTime);
         Assert.True(popup == null);
+        Assert.False(scene.world.popupActive);
+        Assert.True(scene.world.noDecorateGroup.activeSelf);
+    }
+
+    [Fact]
+    public void PressingAPlainPopupsButtonClosesIt()
+    {
+        PopupController popup = Open(Popups.MatchingMachine);
+
+        popup.ButtonPress();
+
+        Assert.True(popup == null);
+        Assert.False(scene.world.popupActive);
+        Assert.True(scene.world.noDecorateGroup.activeSelf);
     }
 
     [Fact]
