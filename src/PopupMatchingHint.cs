@@ -63,8 +63,6 @@ public class PopupMatchingHint : PopupBase
 
     public bool CanShowOptionalHint()
     {
-        // Only the first entry whose result does not exist yet is checked, because of the break
-        // below; a later entry is never examined.
         if (state == PopupState.CoolDown) return false;
 
         // check all combos
@@ -89,7 +87,7 @@ public class PopupMatchingHint : PopupBase
                     optionalHintFound = true;
                 }
 
-                break;
+                if (optionalHintFound) break;
             }
         }
         return optionalHintFound;
