@@ -153,14 +153,14 @@ public class PopupControllerTests : SceneTest
 
         Assert.Equal(end.AddMinutes(-15), scene.world.machine.timer.targetTime);
         Assert.True(popup == null);
-        Assert.False(scene.world.popupActive);
-        Assert.True(scene.world.noDecorateGroup.activeSelf);
     }
 
-    [Fact]
-    public void PressingAPlainPopupsButtonClosesIt()
+    [Theory]
+    [InlineData(Popups.AdToSkipMatching)]
+    [InlineData(Popups.MatchingMachine)]
+    public void PressingTheButtonGivesBackTheWorldsPopupState(Popups type)
     {
-        PopupController popup = Open(Popups.MatchingMachine);
+        PopupController popup = Open(type);
 
         popup.ButtonPress();
 
