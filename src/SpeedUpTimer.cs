@@ -9,13 +9,9 @@ public class SpeedUpTimer : MonoBehaviour
 {
     public Text timeText;
 
-    private Timer timer;
-
     public void Init(Timer _timer)
     {
-        timer = _timer;
-
-        TimeSpan left = timer.targetTime.AddMinutes(-timer.skipMinutes) - DateTime.Now;
+        TimeSpan left = _timer.targetTime.AddMinutes(-_timer.skipMinutes) - DateTime.Now;
 
         if (left < TimeSpan.Zero)
         {
